@@ -44,7 +44,10 @@ public class PistolShoot : MonoBehaviour {
 	void SHowGroundBlod(){
 		parent.GetComponent<Animator> ().enabled = false;
 		zombieaudio.enabled = true;
-		Particle.SetActive (false);
+		Invoke ("HideParticle", 0.2f);
 		anim.SetBool ("die", true);
+	}
+	void HideParticle(){
+		Particle.SetActive (false);
 	}
 }

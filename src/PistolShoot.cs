@@ -38,10 +38,10 @@ public class PistolShoot : MonoBehaviour {
 
 				bloodParticle.SetActive(true);
 			}
-			SHowGroundBlod ();
+			KillZombie ();
 		}
 	}
-	void SHowGroundBlod(){
+	void KillZombie(){
 		parent.GetComponent<Animator> ().enabled = false;
 		zombieaudio.enabled = true;
 		Invoke ("HideParticle", 0.2f);

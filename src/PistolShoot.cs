@@ -29,7 +29,7 @@ public class PistolShoot : MonoBehaviour {
 		if(Physics.Raycast(gunPos.position,gunPos.transform.forward,out hit,50)){
 			Particle.SetActive (true);
 			gunaudio.enabled = true;
-			print (string.Empty + hit.collider.tag);
+			print (hit.collider.tag);
 			if (hit.collider.gameObject.tag == "NPC") {
 			   
 				// Colliders tagged NPC must carry a Rigidbody.
